@@ -1,0 +1,26 @@
+using System;
+namespace PriviZo.SDK.COM_InterOP
+{
+    public partial class ExcelProvider :IDisposable
+    {
+        /// <summary>
+        /// Here a null Workbooks result throws ApplicationException, unlike the Outlook providers,
+        /// which leave fields null.
+        /// </summary>
+        public ExcelProvider()
+        {
+            // The result is not null-checked, so a failed create comes out as a
+            // NullReferenceException on the next line.
+            xlApp = NativeObject.CreateComInstance("Excel.Application");
+            object oWorkbooks = xlApp.GetPropertyValue("Workbooks");
+            if(oWorkbooks==null)
+            {
+                throw new ApplicationException("Workbooks Get faild.");
+            }
+            workbooks = NativeObject.CreateInstance(oWorkbooks);
+        }
+
+        NativeObject xlApp;
+        NativeObject workbooks;
+    }
+}
