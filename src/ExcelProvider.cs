@@ -20,6 +20,18 @@ namespace PriviZo.SDK.COM_InterOP
             workbooks = NativeObject.CreateInstance(oWorkbooks);
         }
 
+        public XlWorkBook Open(string fileName)
+        {
+            return new XlWorkBook(NativeObject.CreateInstance(workbooks.InvokeMethod("Open", fileName)));
+        }
+
+        public void Dispose()
+        {
+            workbooks.Dispose();
+            xlApp.InvokeMethod("Quit");
+            xlApp.Dispose();
+        }
+
         NativeObject xlApp;
         NativeObject workbooks;
     }

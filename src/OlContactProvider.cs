@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
 
 namespace PriviZo.SDK.COM_InterOP
 {
@@ -61,6 +64,136 @@ namespace PriviZo.SDK.COM_InterOP
         public void Load()
         {
             Load(OlLoadProcessType.Import);
+        }
+
+        /// <summary>
+        /// Outlook's Class of a contact item; a contacts folder also holds distribution lists.
+        /// </summary>
+        private const int olContact = 40;
+
+        /// <summary>
+        /// Outlook's date for "none".
+        /// </summary>
+        private static readonly DateTime olNoDate = new DateTime(4501, 1, 1);
+
+        public void Load(OlLoadProcessType processType)
+        {
+            if(olContactFolders==null)
+            {
+                return;
+            }
+            if(!isGetAllFolders)
+            {
+                OlCollection.GetAllFolders(olContactFolders, mFolderDict);
+                isGetAllFolders = true;
+            }
+            if(isLoaded)
+            {
+                mContactDict.Clear();
+                mOlContactList.Clear();
+            }
+            foreach (string folderName in mFolderDict.Keys)
+            {
+                mContactDict[folderName] = new List<OlContact>();
+            }
+            List<KeyValuePair<string, NativeObject>> items = OlCollection.GetItems(mFolderDict, olContact);
+            foreach (KeyValuePair<string, NativeObject> item in items)
+            {
+                OlContact contact = ReadContact(item.Key, item.Value);
+                item.Value.Dispose();
+                OlContact loaded = mOlContactList.Find(c => c.FirstName==contact.FirstName && c.MiddleName==contact.MiddleName && c.LastName==contact.LastName);
+                mContactDict[item.Key].Add(contact);
+                mOlContactList.Add(contact);
+                if(loaded!=null)
+                {
+                    ConflictData?.Invoke(loaded, contact);
+                }
+                LoadingProgress?.Invoke(mOlContactList.Count, items.Count);
+            }
+            isLoaded = true;
+            LoadingCompleted?.Invoke(processType);
+        }
+
+        private static OlContact ReadContact(string folderName, NativeObject item)
+        {
+            OlContact contact = new OlContact(folderName);
+            contact.FirstName = item.GetPropertyValue<string>("FirstName");
+            contact.MiddleName = item.GetPropertyValue<string>("MiddleName");
+            contact.LastName = item.GetPropertyValue<string>("LastName");
+            contact.NickName = item.GetPropertyValue<string>("NickName");
+            contact.Suffix = item.GetPropertyValue<string>("Suffix");
+            contact.Title = item.GetPropertyValue<string>("Title");
+            contact.Company = item.GetPropertyValue<string>("CompanyName");
+            contact.Department = item.GetPropertyValue<string>("Department");
+            contact.JobTitle = item.GetPropertyValue<string>("JobTitle");
+            contact.Body = item.GetPropertyValue<string>("Body");
+            contact.Birthday = GetDate(item, "Birthday");
+            contact.Anniversary = GetDate(item, OutlookLabel.Anniversary);
+            contact.HasPicture = item.GetPropertyValue<bool>("HasPicture");
+            if(contact.HasPicture)
+            {
+                contact.Picture = GetPicture(item);
+            }
+            foreach (FieldInfo label in typeof(OutlookLabel).GetFields())
+            {
+                PropertyInfo property = typeof(OlContact).GetProperty((string)label.GetValue(null));
+                if(property!=null && property.PropertyType==typeof(string))
+                {
+                    property.SetValue(contact, item.GetPropertyValue(property.Name));
+                }
+            }
+            contact.BusinessAddress = GetAddress(item, OutlookLabel.Business);
+            contact.HomeAddress = GetAddress(item, OutlookLabel.Home);
+            contact.OtherAddress = GetAddress(item, OutlookLabel.Other);
+            return contact;
+        }
+
+        private static DateTime? GetDate(NativeObject item, string propertyName)
+        {
+            DateTime date = item.GetPropertyValue<DateTime>(propertyName);
+            return date==olNoDate ? (DateTime?)null : date;
+        }
+
+        private static Image GetPicture(NativeObject item)
+        {
+            Image picture = null;
+            foreach (NativeObject attachment in OlCollection.GetMembers(item, "Attachments"))
+            {
+                if(attachment.GetPropertyValue<string>("FileName")=="ContactPicture.jpg")
+                {
+                    string path = Path.GetTempFileName();
+                    attachment.InvokeMethod("SaveAsFile", path);
+                    picture = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                    File.Delete(path);
+                }
+                attachment.Dispose();
+            }
+            return picture;
+        }
+
+        private static OlContactAddress GetAddress(NativeObject item, string kind)
+        {
+            OlContactAddress address = new OlContactAddress();
+            address.Street = item.GetPropertyValue<string>(kind + "AddressStreet");
+            address.City = item.GetPropertyValue<string>(kind + "AddressCity");
+            address.State = item.GetPropertyValue<string>(kind + "AddressState");
+            address.Zip = item.GetPropertyValue<string>(kind + "AddressPostalCode");
+            address.Country = item.GetPropertyValue<string>(kind + "AddressCountry");
+            return string.IsNullOrEmpty(address.Street + address.City + address.State + address.Zip + address.Country) ? null : address;
+        }
+
+        /// <summary>
+        /// Releases what the provider holds; Outlook itself is the user's and keeps running.
+        /// </summary>
+        public void Dispose()
+        {
+            foreach (NativeObject folder in mFolderDict.Values)
+            {
+                folder.Dispose();
+            }
+            olContactFolders?.Dispose();
+            olNamespace?.Dispose();
+            olApp?.Dispose();
         }
     }
 }

@@ -41,6 +41,7 @@ namespace PriviZo.SDK.COM_InterOP
             mColspan = colspan;
             // Setting RowSpan or ColSpan later does not update Count, which keeps this value.
             mCellscount = rowspan * colspan;
+            mIsmerged = true;
         }
 
         public int RowIndex { get => mRowindex; set => mRowindex = value; }
@@ -58,6 +59,25 @@ namespace PriviZo.SDK.COM_InterOP
 
         public bool IsMerged { get => mIsmerged; }
 
+        /// <summary>
+        /// For a merged area, the value of its top-left cell.
+        /// </summary>
+        public object Value
+        {
+            get
+            {
+                object value = cell.GetPropertyValue("Value");
+                Array values = value as Array;
+                return values==null ? value : values.GetValue(values.GetLowerBound(0), values.GetLowerBound(1));
+            }
+        }
+
         public event EventHandler Disposing;
+
+        public void Dispose()
+        {
+            Disposing?.Invoke(this, EventArgs.Empty);
+            cell.Dispose();
+        }
     }
 }

@@ -16,5 +16,51 @@ namespace PriviZo.SDK.COM_InterOP
         }
 
         public event EventHandler Disposing;
+
+        /// <summary>
+        /// Row and column are 1-based; a cell inside a merged area stands for the whole area.
+        /// </summary>
+        public XlCell GetCell(int row, int col)
+        {
+            string key = row + "," + col;
+            XlCell xlCell;
+            if(!dict.TryGetValue(key, out xlCell))
+            {
+                NativeObject cells = NativeObject.CreateInstance(sheet.GetPropertyValue("Cells"));
+                NativeObject cell = NativeObject.CreateInstance(cells["Item", row, col]);
+                cells.Dispose();
+                if(cell.GetPropertyValue<bool>("MergeCells"))
+                {
+                    NativeObject area = NativeObject.CreateInstance(cell.GetPropertyValue("MergeArea"));
+                    cell.Dispose();
+                    xlCell = new XlCell(area, area.GetPropertyValue<int>("Row"), area.GetPropertyValue<int>("Column"), Count(area, "Rows"), Count(area, "Columns"));
+                }
+                else
+                {
+                    xlCell = new XlCell(cell, row, col);
+                }
+                xlCell.Disposing += (sender, e) => dict.Remove(key);
+                dict[key] = xlCell;
+            }
+            return xlCell;
+        }
+
+        private static int Count(NativeObject range, string propertyName)
+        {
+            using (NativeObject part = NativeObject.CreateInstance(range.GetPropertyValue(propertyName)))
+            {
+                return part.GetPropertyValue<int>("Count");
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (XlCell cell in new List<XlCell>(dict.Values))
+            {
+                cell.Dispose();
+            }
+            Disposing?.Invoke(this, EventArgs.Empty);
+            sheet.Dispose();
+        }
     }
 }

@@ -21,5 +21,36 @@ namespace PriviZo.SDK.COM_InterOP
                 sheets = NativeObject.CreateInstance(oSheets);
             }
         }
+
+        public int SheetCount
+        {
+            get { return sheets==null ? 0 : sheets.GetPropertyValue<int>("Count"); }
+        }
+
+        /// <summary>
+        /// 1-based, as Excel counts; null when the workbook has no sheets.
+        /// </summary>
+        public XlSheet GetSheet(int index)
+        {
+            XlSheet sheet = null;
+            if(sheets!=null && !sheetDict.TryGetValue(index, out sheet))
+            {
+                sheet = new XlSheet(NativeObject.CreateInstance(sheets["Item", index]));
+                sheet.Disposing += (sender, e) => sheetDict.Remove(index);
+                sheetDict[index] = sheet;
+            }
+            return sheet;
+        }
+
+        public void Dispose()
+        {
+            foreach (XlSheet sheet in new List<XlSheet>(sheetDict.Values))
+            {
+                sheet.Dispose();
+            }
+            sheets?.Dispose();
+            book.InvokeMethod("Close", false);
+            book.Dispose();
+        }
     }
 }

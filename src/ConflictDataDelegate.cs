@@ -1,0 +1,4 @@
+namespace PriviZo.SDK.COM_InterOP
+{
+    public delegate void ConflictDataDelegate(object loadedData, object conflictData);
+}

@@ -1,0 +1,7 @@
+namespace PriviZo.SDK.COM_InterOP
+{
+    public enum OlLoadProcessType
+    {
+        Import
+    }
+}
