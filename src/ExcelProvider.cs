@@ -4,14 +4,16 @@ namespace PriviZo.SDK.COM_InterOP
     public partial class ExcelProvider :IDisposable
     {
         /// <summary>
-        /// Here a null Workbooks result throws ApplicationException, unlike the Outlook providers,
-        /// which leave fields null.
+        /// Here a failed create or a null Workbooks result throws ApplicationException, unlike the
+        /// Outlook providers, which leave fields null.
         /// </summary>
         public ExcelProvider()
         {
-            // The result is not null-checked, so a failed create comes out as a
-            // NullReferenceException on the next line.
             xlApp = NativeObject.CreateComInstance("Excel.Application");
+            if(xlApp==null)
+            {
+                throw new ApplicationException("Excel.Application create failed.");
+            }
             object oWorkbooks = xlApp.GetPropertyValue("Workbooks");
             if(oWorkbooks==null)
             {
