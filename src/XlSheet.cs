@@ -6,7 +6,7 @@ namespace PriviZo.SDK.COM_InterOP
     public partial class XlSheet : IDisposable
     {
         private NativeObject sheet;
-        private Dictionary<string, XlCell> dict = new Dictionary<string, XlCell>();
+        private Dictionary<string, XlCell> cellDict = new Dictionary<string, XlCell>();
         /// <summary>
         /// The sheet keeps the given native object; the dictionary caches cells by string key.
         /// </summary>
@@ -24,7 +24,7 @@ namespace PriviZo.SDK.COM_InterOP
         {
             string key = row + "," + col;
             XlCell xlCell;
-            if(!dict.TryGetValue(key, out xlCell))
+            if(!cellDict.TryGetValue(key, out xlCell))
             {
                 NativeObject cells = NativeObject.CreateInstance(sheet.GetPropertyValue("Cells"));
                 NativeObject cell = NativeObject.CreateInstance(cells["Item", row, col]);
@@ -39,8 +39,8 @@ namespace PriviZo.SDK.COM_InterOP
                 {
                     xlCell = new XlCell(cell, row, col);
                 }
-                xlCell.Disposing += (sender, e) => dict.Remove(key);
-                dict[key] = xlCell;
+                xlCell.Disposing += (sender, e) => cellDict.Remove(key);
+                cellDict[key] = xlCell;
             }
             return xlCell;
         }
@@ -55,7 +55,7 @@ namespace PriviZo.SDK.COM_InterOP
 
         public void Dispose()
         {
-            foreach (XlCell cell in new List<XlCell>(dict.Values))
+            foreach (XlCell cell in new List<XlCell>(cellDict.Values))
             {
                 cell.Dispose();
             }
