@@ -10,9 +10,9 @@ namespace PriviZo.SDK.COM_InterOP
         /// <summary>
         /// The sheet keeps the given native object; the dictionary caches cells by string key.
         /// </summary>
-        internal XlSheet(NativeObject xlItem)
+        internal XlSheet(NativeObject sheet)
         {
-            sheet = xlItem;
+            this.sheet = sheet;
         }
 
         public event EventHandler Disposing;
